@@ -97,7 +97,3 @@ namespace UnityEngine
 	{
 	}
 }
-
-namespace UnityEngine.UI
-{
-}
